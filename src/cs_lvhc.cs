@@ -16,8 +16,14 @@ namespace Speak
                 {
                     e.Graphics.FillRectangle(back, e.Bounds);
                 }
-                TextFormatFlags align = e.Header.TextAlign == HorizontalAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left;
-                TextRenderer.DrawText(e.Graphics, e.Header.Text, list.Font, e.Bounds, foreColor, align | TextFormatFlags.VerticalCenter);
+                using (SolidBrush text = new SolidBrush(foreColor))
+                using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
+                {
+                    format.Alignment = e.Header.TextAlign == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
+                    format.LineAlignment = StringAlignment.Center;
+                    format.Trimming = StringTrimming.EllipsisCharacter;
+                    e.Graphics.DrawString(e.Header.Text, list.Font, text, e.Bounds, format);
+                }
             };
             list.DrawItem += (s, e) => { e.DrawDefault = true; };
             list.DrawSubItem += (s, e) => { e.DrawDefault = true; };
