@@ -1,6 +1,7 @@
 using MySqlConnector;
 using Npgsql;
 using System.Data;
+using System.Data.Common;
 
 namespace Speak
 {
@@ -13,23 +14,22 @@ namespace Speak
         // MariaDB/MySQL (Setting_SQL 0).
         public static DataTable getDT(string sql)
         {
-            DataTable dt = new DataTable();
-            using (MySqlConnection con = new MySqlConnection(constr))
-            using (MySqlDataAdapter da = new MySqlDataAdapter(sql, con))
-            {
-                da.Fill(dt);
-            }
-            return dt;
+            return Fill(new MySqlDataAdapter(sql, new MySqlConnection(constr)));
         }
 
         // PostgreSQL (Setting_SQL 1).
         public static DataTable getDT2(string sql)
         {
+            return Fill(new NpgsqlDataAdapter(sql, new NpgsqlConnection(constr)));
+        }
+
+        static DataTable Fill(DbDataAdapter adapter)
+        {
             DataTable dt = new DataTable();
-            using (NpgsqlConnection con = new NpgsqlConnection(constr))
-            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(sql, con))
+            using (adapter)
+            using (adapter.SelectCommand.Connection)
             {
-                da.Fill(dt);
+                adapter.Fill(dt);
             }
             return dt;
         }
