@@ -95,6 +95,7 @@ namespace Speak.Tests
         public static List<string> Answer(params string[] close)
         {
             List<string> seen = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -102,7 +103,7 @@ namespace Speak.Tests
                 {
                     if (!seen.Contains(form.GetType().Name)) seen.Add(form.GetType().Name);
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null) seen.Add((string)text.GetValue(form));
+                    if (text != null && answered.Add(form)) seen.Add((string)text.GetValue(form));
                     if (text != null || close.Contains(form.GetType().Name)) form.Close();
                 }
             };
