@@ -132,10 +132,10 @@ namespace Speak
 
             button1.Click += (s, e) => {
 
-                if (textBox2.Text == "" || textBox3.Text == "")
+                if (!int.TryParse(textBox2.Text, out _) || !int.TryParse(textBox3.Text, out _))
                 {
                     MessageBox.Show("กรุณาระบุช่วงข้อมูล", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    if (textBox2.Text == "") textBox2.Select();
+                    if (!int.TryParse(textBox2.Text, out _)) textBox2.Select();
                     else textBox3.Select();
                 }
                 else
@@ -170,6 +170,7 @@ namespace Speak
                             // one, so a range of 1 to 10 reaches the download form as 0 and 10.
                             Form_Dowload_Now nForm = new Form_Dowload_Now(int.Parse(textBox2.Text) - 1, int.Parse(textBox3.Text));
                             nForm.ShowDialog();
+                            nForm.Dispose();
                         }
                     }
                 }
@@ -179,9 +180,9 @@ namespace Speak
 
 
             textBox2.KeyPress += new KeyPressEventHandler((s, e) => {
-                // Only digits and control keys reach the range boxes, so int.Parse never meets
-                // letters. Pasted text and a ten-digit value above int.MaxValue still get through
-                // MaxLength 10 and make int.Parse throw.
+                // Only digits and control keys reach the range boxes. Pasted text and a ten-digit
+                // value above int.MaxValue still get through MaxLength 10; the button refuses them
+                // as an empty range.
                 if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)) e.Handled = true;
             });
             textBox3.KeyPress += new KeyPressEventHandler((s, e) => {

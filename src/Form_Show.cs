@@ -191,16 +191,17 @@ namespace Speak
 	else if(Properties.Settings.Default.Setting_SQL==1){
 	dt=cs_con.getDT2(sql);}
 
-	// When there is no matching row, the exception is caught below and shown as not found.
+	// When there is no matching row, the exception is caught below and shown as not found; any
+	// other error, such as a failed connection, shows its own message.
 	string fn = dt.Rows[0][0].ToString();
 	string ln = dt.Rows[0][1].ToString();
 	
 	label3.Text = fn +" "+ ln;
 	// The labels are set before any audio plays, so the caller's list row gets the real name.
 	Speak(fn, ln);} 
-	catch (Exception){
+	catch (Exception ex){
 	textBox1.ReadOnly = false;
-	label3.Text = "ไม่พบข้อมูล...";
+	label3.Text = ex is IndexOutOfRangeException ? "ไม่พบข้อมูล..." : ex.Message;
 	}
         }
 
@@ -271,18 +272,23 @@ namespace Speak
 	// start from the end handler of the one before.
 	wp1.URL = pv+s1;
 	wp1.PlayStateChange += (new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp1_PlayStateChange));
+	wp1.MediaError += (o) => wp1_PlayStateChange(8);
 
 	wp2 = new WMPLib.WindowsMediaPlayer();
 	wp2.PlayStateChange += (new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp2_PlayStateChange));
+	wp2.MediaError += (o) => wp2_PlayStateChange(8);
 
 	wp3 = new WMPLib.WindowsMediaPlayer();
 	wp3.PlayStateChange += (new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp3_PlayStateChange));
+	wp3.MediaError += (o) => wp3_PlayStateChange(8);
 
 	wp4 = new WMPLib.WindowsMediaPlayer();
 	wp4.PlayStateChange += (new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp4_PlayStateChange));
+	wp4.MediaError += (o) => wp4_PlayStateChange(8);
 			
 	// A play state of 8 means media ended in Windows Media Player; each handler closes its own
-	// player and starts the next one, chaining the clips in order.
+	// player and starts the next one, chaining the clips in order. A media error, such as a
+	// missing clip file, is handled as an end, so the chain goes on.
 	void wp1_PlayStateChange(int s)
 	{
 	if( s == 8) { wp1.close(); 
@@ -313,7 +319,6 @@ namespace Speak
 			}
 	}
 
-	wp4.PlayStateChange += new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp4_PlayStateChange);
 	void wp4_PlayStateChange(int s)
 	{
 	// Only the last clip of the chain unlocks the text box, so a new number cannot be entered
@@ -336,12 +341,15 @@ namespace Speak
 
 	wp2 = new WMPLib.WindowsMediaPlayer();
 	wp2.PlayStateChange += (new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp2_PlayStateChange));
+	wp2.MediaError += (o) => wp2_PlayStateChange(8);
 
 	wp3 = new WMPLib.WindowsMediaPlayer();
 	wp3.PlayStateChange += (new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp3_PlayStateChange));
+	wp3.MediaError += (o) => wp3_PlayStateChange(8);
 
 	wp4 = new WMPLib.WindowsMediaPlayer();
 	wp4.PlayStateChange += (new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp4_PlayStateChange));
+	wp4.MediaError += (o) => wp4_PlayStateChange(8);
 
 	wp2.URL = pv+"/"+fn+".mp3";
 			
@@ -363,7 +371,6 @@ namespace Speak
 			}
 	}
 
-	wp4.PlayStateChange += new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(wp4_PlayStateChange);
 	void wp4_PlayStateChange(int s)
 	{
 	if( s == 8) { 

@@ -99,11 +99,11 @@ namespace Speak.Tests
         }
 
         [Fact]
-        public void UnknownNumberLettersAndKeyboardFreeTheBox()
+        public void UnknownNumberLettersKeyboardAndMissingClipFreeTheBox()
         {
             Ui.Run(() =>
             {
-                Counter();
+                string part = Counter();
                 Ui.Database(0);
                 Settings.Default.Setting_queue = false;
                 using (Form_Show form = new Form_Show())
@@ -118,11 +118,14 @@ namespace Speak.Tests
                     Assert.Equal("", Call(form, "999999"));
                     Assert.Equal("ไม่พบข้อมูล...", name.Text);
 
+                    File.Delete(Path.Combine(part, "ใจดี.mp3"));
+                    Assert.EndsWith("missing " + part + "/ใจดี.mp3\nplay " + part + "\\channel/2.mp3 rate 1.1\n", Call(form, "1001"));
+
                     Environment.SetEnvironmentVariable("RAWINPUT_SOURCE", "kb9");
                     Assert.Equal("", Call(form, "1001"));
                     Assert.Equal("สมชาย ใจดี", name.Text);
                     Assert.Equal("- -", counter.Text);
-                    Assert.Equal(3, Ui.Field<ListView>(form, "listView1").Items.Count);
+                    Assert.Equal(4, Ui.Field<ListView>(form, "listView1").Items.Count);
                 }
             });
         }

@@ -2,7 +2,7 @@
 // It plays nothing: setting URL writes "play <URL> rate <rate>" to standard output and, when
 // the file exists, raises state 3 (playing) and then state 8 (media ended) from a WinForms
 // timer on the UI thread, never inside the setter. A missing file writes "missing <URL>" and
-// raises nothing more, as the real player stops at a media error.
+// raises MediaError instead, from the same timer, as the real player does when it can't open it.
 using System;
 using System.Globalization;
 using System.IO;
@@ -11,6 +11,7 @@ using System.Windows.Forms;
 namespace WMPLib
 {
     public delegate void _WMPOCXEvents_PlayStateChangeEventHandler(int NewState);
+    public delegate void _WMPOCXEvents_MediaErrorEventHandler(object pMediaObject);
 
     public class Settings
     {
@@ -25,6 +26,7 @@ namespace WMPLib
         public Settings settings = new Settings();
 
         public event _WMPOCXEvents_PlayStateChangeEventHandler PlayStateChange;
+        public event _WMPOCXEvents_MediaErrorEventHandler MediaError;
 
         public string URL
         {
@@ -33,17 +35,15 @@ namespace WMPLib
             {
                 url = value;
                 Console.WriteLine("play " + url + " rate " + settings.rate.ToString(CultureInfo.InvariantCulture));
-                if (!File.Exists(url))
-                {
-                    Console.WriteLine("missing " + url);
-                    return;
-                }
+                bool found = File.Exists(url);
+                if (!found) Console.WriteLine("missing " + url);
                 int state = 3;
                 timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
-                    if (state == 8) timer.Stop();
-                    PlayStateChange?.Invoke(state);
+                    if (state == 8 || !found) timer.Stop();
+                    if (!found) MediaError?.Invoke(url);
+                    else PlayStateChange?.Invoke(state);
                     state = 8;
                 };
                 timer.Start();
