@@ -41,9 +41,9 @@ namespace WMPLib
                 timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
-                    if (state == 8 || !found) timer.Stop();
-                    if (!found) MediaError?.Invoke(url);
-                    else PlayStateChange?.Invoke(state);
+                    if (!found) { timer.Stop(); MediaError?.Invoke(url); return; }
+                    if (state == 8) timer.Stop();
+                    PlayStateChange?.Invoke(state);
                     state = 8;
                 };
                 timer.Start();
