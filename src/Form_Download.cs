@@ -373,7 +373,7 @@ namespace Speak
                 }
                 else
                 {
-                    DirectoryInfo df = Directory.CreateDirectory(textBox1.Text + "/channel");
+                    Directory.CreateDirectory(textBox1.Text + "/channel");
 
                     Properties.Settings.Default.Setting_chanel = new System.Collections.Specialized.StringCollection();
                 }

@@ -2,7 +2,6 @@ using RawInput_dll;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -90,7 +89,7 @@ namespace Speak
 	KeyPreview = true;
 	this.KeyDown += (s, e ) =>
 	{
-		if(e.KeyCode.ToString()== "Escape"){
+		if(e.KeyCode == Keys.Escape){
 			Close();
 		}
 	};
@@ -109,13 +108,11 @@ namespace Speak
 	// from.
 	input = new RawInput(textBox1.Handle);
 	input.KeyPressed+= (s, e ) =>  {
-		var name = e.KeyPressEvent.VKeyName;
-		var vkey = e.KeyPressEvent.VKey.ToString(CultureInfo.InvariantCulture);
+		var vkey = e.KeyPressEvent.VKey;
 		var keyboard = e.KeyPressEvent.Source;
-		// Virtual key 13 is Enter. The source is saved here so that Speak can tell which keyboard
-		// sent the number. This raw input event has to arrive before the KeyUp handler reads
-		// key_port.
-		if (vkey == "13"){
+		// The source of Enter is saved here so that Speak can tell which keyboard sent the number.
+		// This raw input event has to arrive before the KeyUp handler reads key_port.
+		if (vkey == (int)Keys.Enter){
 			key_port = keyboard;
 		}
 	};

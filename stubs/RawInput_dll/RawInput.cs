@@ -10,7 +10,6 @@ namespace RawInput_dll
     public class KeyPressEvent
     {
         public int VKey;
-        public string VKeyName;
         public string Source;
     }
 
@@ -35,7 +34,6 @@ namespace RawInput_dll
                 KeyPressed?.Invoke(this, new RawInputEventArg(new KeyPressEvent
                 {
                     VKey = (int)e.KeyCode,
-                    VKeyName = e.KeyCode.ToString(),
                     Source = Environment.GetEnvironmentVariable("RAWINPUT_SOURCE") ?? "Keyboard_01"
                 }));
             };
